@@ -1,0 +1,46 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using FTD2XX_NET;
+
+namespace FT_Prog_CommandLine
+{
+    class Program
+    {
+        /// <summary>
+        /// Returns readCommand's result on success, 11 for any FileNotFoundException and 9 for any
+        /// other exception.
+        /// </summary>
+        static int Main(string[] args)
+        {
+
+            
+            try
+            {
+                commandClass vm_Console = new commandClass();
+                
+                return vm_Console.readCommand(args);
+            }
+            catch (System.IO.FileNotFoundException fnfe)
+            {
+                Console.WriteLine("Application failed to launch: The application is missing the dll 'FTD2XX_NET.dll'.");
+                Console.WriteLine(fnfe.ToString());
+                // Waits for a key so the message stays on screen before the process exits.
+                Console.Read();
+                return 11;
+
+            }
+            catch (System.Exception exe)
+            {
+                Console.WriteLine(exe.ToString());
+            }
+
+            return 9;
+
+        }
+
+
+
+
+    }
+}
