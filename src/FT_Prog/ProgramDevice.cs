@@ -654,39 +654,12 @@ namespace FT_Prog
             if ((dataRead[0x05] & ENABLE_SERIAL_NUMBER) == ENABLE_SERIAL_NUMBER)
                 SerialEna = "true";
 
-            // The low byte of the header word is the descriptor length in bytes, including the
-            // 2-byte header. Example: 0x0A means (10/2)-1 = 4 characters.
-            byte ManLength = (byte)((dataRead[0x0c] << 8) >> 0x08);
-            int iManLength = ManLength;
-            iManLength = iManLength / 2 - 1;
-
-            int offset = 0x0d;
-            for (int z = offset; z < offset + iManLength; z++)
-            {
-                ManDesc += (char)(dataRead[z]);
-            }
-
-            // The next descriptor header follows straight after the previous characters. A length
-            // byte of 0 gives -1 characters and shifts the start backwards.
-            byte ProdLength = (byte)((dataRead[offset + iManLength] << 8) >> 0x08);
-            int iProdLength = ProdLength;
-            iProdLength = iProdLength / 2 - 1;
-
-            int prodStart = offset + iManLength + 1;
-            for (int j = prodStart; j < (prodStart + iProdLength); j++)
-            {
-                ProdDesc += (char)(dataRead[j]);
-            }
-
-            byte SerialLength = (byte)((dataRead[prodStart + iProdLength] << 8) >> 0x08);
-            int iSerialLength = SerialLength;
-            iSerialLength = iSerialLength / 2 - 1;
-
-            int serialStart = prodStart + iProdLength + 1;
-            for (int k = serialStart; k < (serialStart + iSerialLength); k++)
-            {
-                serial += (char)(dataRead[k]);
-            }
+            // The three descriptors follow each other from word 0x0C, as on the FT232R; a read
+            // past the image (a blank device) gives the partial text.
+            int addr = 0;
+            ManDesc = GetStringDescriptor(0x0c, dataRead, ref addr);
+            ProdDesc = GetStringDescriptor(addr, dataRead, ref addr);
+            serial = GetStringDescriptor(addr, dataRead, ref addr);
 
             ft.DeviceType = deviceType;
             ft.VID_PID = addr_index;
