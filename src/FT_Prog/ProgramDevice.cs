@@ -923,6 +923,9 @@ namespace FT_Prog
             // The low byte of word 7 is a byte offset, and halving it gives a word index. Example:
             // 0x9A / 2 = 0x4D.
             strDesScr = GetStringPointer(dataRead[0x07]);
+            // On a 64-word EEPROM (type 70) the pointer carries 0x80, i.e. 0x40 words.
+            if (ft.EEPROM_Type == 70)
+                strDesScr -= 0x40;
             ft.ManufactureDesc = GetStringDescriptor(strDesScr, dataRead, ref addr_index);
             ft.ProductDesc = GetStringDescriptor(addr_index, dataRead, ref addr_index);
             ft.SerialNumber = GetStringDescriptor(addr_index, dataRead, ref addr_index);
@@ -4022,8 +4025,7 @@ namespace FT_Prog
         /// <summary>
         /// Writes a descriptor at addrs and stores its pointer word at index pointer. The pointer
         /// is length&lt;&lt;8 plus the byte offset, with 0x80 added when rdevice is set. addrs ends
-        /// just after the characters. An empty string still writes one character word, because the
-        /// do-while always runs once, and that raises IndexOutOfRange.
+        /// just after the characters.
         /// </summary>
         private void SetStringDescriptor(String s, ref ushort[] dataToWrite, ref int addrs, int pointer, bool rdevice)
         {
@@ -4038,10 +4040,10 @@ namespace FT_Prog
 
             temp -= 0x02;
             temp /= 2;
-            do
+            while (size < temp)
             {
-                dataToWrite[addrs++] = ManStrBytes[size];
-            } while (++size < temp);
+                dataToWrite[addrs++] = ManStrBytes[size++];
+            }
         }
 
         private void SetUSBConfig(FTDevice ft, ref ushort dataToWrite)

@@ -268,8 +268,7 @@ namespace FT_Prog_CommandLine
         /// </summary>
         private int selectCommand(string command, string[] arguments)
         {
-            // This holds only the result of the last token handled. An earlier failure in the same
-            // line is overwritten by any later command that succeeds.
+            // The first positive result ends the line and is returned at once.
             int returnValue = 0;
 
             try
@@ -320,7 +319,7 @@ namespace FT_Prog_CommandLine
                             break;
                         case "eras-e":
                             returnValue = eraseCommandHandler(arguments);
-                            argumentsEaten += 2;
+                            argumentsEaten++;
                             break;
                         case "cycl":
                             returnValue = enumerateCommandHandler(arguments);
@@ -360,6 +359,8 @@ namespace FT_Prog_CommandLine
                             returnValue = INVALID_CMD;
                             break;
                     }
+                    if (returnValue > 0)
+                        return returnValue;
                 }
             }
             catch (Exception e)
@@ -511,8 +512,9 @@ namespace FT_Prog_CommandLine
                     }
                     else if (node[i].Type == FTDI.FT_DEVICE.FT_DEVICE_232H)
                     {
-                        // This branch prints no "Device N" line, but the device is still added.
-                        // Later indexes still count it, so the printed numbers can skip one.
+                        Console.WriteLine("Device " + devices.Count +
+                            ": " + node[i].Type.ToString() + ", " +
+                            node[i].Description + ", " + node[i].SerialNumber);
                         FTDevice ft = new FTDevice("FT232H");
 
                         ft.LocationID = node[i].LocId;
@@ -857,8 +859,7 @@ namespace FT_Prog_CommandLine
                     // value stays SUCCESS.
                     if (pDev.eraseDevice(devices[(int)index]))
                     {
-                        // This prints devices[index].ToString(), not the index itself.
-                        Console.WriteLine("Device " + devices[(int)index].ToString() + " erased successfully.");
+                        Console.WriteLine("Device " + index + " erased successfully.");
                         if (ENUMERATE)
                         {
                             Console.WriteLine("Re-enumerating Device " + index + ".");
@@ -886,7 +887,7 @@ namespace FT_Prog_CommandLine
             {
                 if (pDev.eraseDevice(devices[i]))
                 {
-                    Console.WriteLine("Device " + devices[i].ToString() + " erased successfully.");
+                    Console.WriteLine("Device " + i + " erased successfully.");
                     if (ENUMERATE)
                     {
                         Console.WriteLine("Re-enumerating Device " + i + ".");
