@@ -175,12 +175,12 @@ namespace FT_Prog
                         tn.Tag = new Panels(null, "Hardware\r\rEach channel can be independently configured as RS232 UART/245FIFO/CPU FIFO or OPTO Isolate.  See the Datasheets available from the CALVOLOR website for further details.");
                     }
                     break;
-                case "Port A":
+                case "Port_A":
                     {
                         tn.Tag = new Panels(null, "Port A\r\rThis device has 2 independently configurable ports available.  Expand for options.");
                     }
                     break;
-                case "Port B":
+                case "Port_B":
                     {
                         tn.Tag = new Panels(null, "Port B\r\rThis device has 2 independently configurable ports available.  Expand for options.");
                     }

@@ -28,6 +28,16 @@ namespace FT_Prog
         /// </summary>
         private void InitializeComponent()
         {
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
+            this.tsbScan = new System.Windows.Forms.ToolStripButton();
+            this.tsbOpen = new System.Windows.Forms.ToolStripButton();
+            this.tsbSave = new System.Windows.Forms.ToolStripButton();
+            this.tsbProgram = new System.Windows.Forms.ToolStripButton();
+            this.treeView = new System.Windows.Forms.TreeView();
+            this.txtHelp = new System.Windows.Forms.TextBox();
+            this.rtbOutput = new System.Windows.Forms.RichTextBox();
+            this.statusStrip = new System.Windows.Forms.StatusStrip();
+            this.progressBar = new System.Windows.Forms.ToolStripProgressBar();
             this.pHost = new System.Windows.Forms.Panel();
             this.pChipDetails = new System.Windows.Forms.FlowLayoutPanel();
             this.pDeviceOverview = new System.Windows.Forms.FlowLayoutPanel();
@@ -160,6 +170,8 @@ namespace FT_Prog
             this.chb_FT4232H_PortD_Slew = new System.Windows.Forms.CheckBox();
             this.chb_FT4232H_PortD_Schmitt = new System.Windows.Forms.CheckBox();
             this.cb_FT4232H_PortD_Drive = new System.Windows.Forms.ComboBox();
+            this.toolStrip.SuspendLayout();
+            this.statusStrip.SuspendLayout();
             this.pHost.SuspendLayout();
             this.pChipDetails.SuspendLayout();
             this.pDeviceOverview.SuspendLayout();
@@ -200,6 +212,72 @@ namespace FT_Prog
             ((System.ComponentModel.ISupportInitialize)(this.nud_FT2232H_TPRDRV)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nud_FT4232H_TPRDRV)).BeginInit();
             this.SuspendLayout();
+            // 
+            // toolStrip
+            // 
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsbScan,
+            this.tsbOpen,
+            this.tsbSave,
+            this.tsbProgram});
+            this.toolStrip.Name = "toolStrip";
+            // 
+            // tsbScan
+            // 
+            this.tsbScan.Name = "tsbScan";
+            this.tsbScan.Text = "Scan and Parse";
+            this.tsbScan.Click += new System.EventHandler(this.tsbScan_Click);
+            // 
+            // tsbOpen
+            // 
+            this.tsbOpen.Name = "tsbOpen";
+            this.tsbOpen.Text = "Open Template";
+            this.tsbOpen.Click += new System.EventHandler(this.tsbOpen_Click);
+            // 
+            // tsbSave
+            // 
+            this.tsbSave.Name = "tsbSave";
+            this.tsbSave.Text = "Save As Template";
+            this.tsbSave.Click += new System.EventHandler(this.tsbSave_Click);
+            // 
+            // tsbProgram
+            // 
+            this.tsbProgram.Name = "tsbProgram";
+            this.tsbProgram.Text = "Program";
+            this.tsbProgram.Click += new System.EventHandler(this.tsbProgram_Click);
+            // 
+            // treeView
+            // 
+            this.treeView.Dock = System.Windows.Forms.DockStyle.Left;
+            this.treeView.HideSelection = false;
+            this.treeView.Name = "treeView";
+            this.treeView.Width = 320;
+            this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+            // 
+            // txtHelp
+            // 
+            this.txtHelp.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.txtHelp.Height = 90;
+            this.txtHelp.Multiline = true;
+            this.txtHelp.Name = "txtHelp";
+            this.txtHelp.ReadOnly = true;
+            // 
+            // rtbOutput
+            // 
+            this.rtbOutput.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.rtbOutput.Height = 180;
+            this.rtbOutput.Name = "rtbOutput";
+            this.rtbOutput.ReadOnly = true;
+            // 
+            // statusStrip
+            // 
+            this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.progressBar});
+            this.statusStrip.Name = "statusStrip";
+            // 
+            // progressBar
+            // 
+            this.progressBar.Name = "progressBar";
             // 
             // pHost
             // 
@@ -1341,6 +1419,11 @@ namespace FT_Prog
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 600);
             this.Controls.Add(this.pHost);
+            this.Controls.Add(this.txtHelp);
+            this.Controls.Add(this.rtbOutput);
+            this.Controls.Add(this.treeView);
+            this.Controls.Add(this.toolStrip);
+            this.Controls.Add(this.statusStrip);
             this.Name = "FTDIreprogrammer";
             this.Text = "FT Prog";
             ((System.ComponentModel.ISupportInitialize)(this.nud_FT2232H_TPRDRV)).EndInit();
@@ -1417,13 +1500,28 @@ namespace FT_Prog
             this.p4232H_IO_C.PerformLayout();
             this.p4232H_IO_D.ResumeLayout(false);
             this.p4232H_IO_D.PerformLayout();
+            this.toolStrip.ResumeLayout(false);
+            this.toolStrip.PerformLayout();
+            this.statusStrip.ResumeLayout(false);
+            this.statusStrip.PerformLayout();
             this.pHost.ResumeLayout(false);
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
 
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.ToolStripButton tsbScan;
+        private System.Windows.Forms.ToolStripButton tsbOpen;
+        private System.Windows.Forms.ToolStripButton tsbSave;
+        private System.Windows.Forms.ToolStripButton tsbProgram;
+        internal System.Windows.Forms.TreeView treeView;
+        internal System.Windows.Forms.TextBox txtHelp;
+        internal System.Windows.Forms.RichTextBox rtbOutput;
+        private System.Windows.Forms.StatusStrip statusStrip;
+        private System.Windows.Forms.ToolStripProgressBar progressBar;
         private System.Windows.Forms.Panel pHost;
         public System.Windows.Forms.FlowLayoutPanel pChipDetails;
         public System.Windows.Forms.FlowLayoutPanel pDeviceOverview;

@@ -164,9 +164,7 @@ namespace FT_Prog
                                     _devList.Add(ft);
                                     Read(ref ft, rtb, sb, true, numDevices);
                                     break;
-                                // This case catches an enum value that ToString renders as its
-                                // number, and that value is handled as FT232H.
-                                case "8":
+                                case "FT_DEVICE_232H":
                                     ft = new FTDevice("FT232H");
                                     ft.LocationID = fdlist[i].LocId;
                                     sizeofEEPROM(ft, 15);
