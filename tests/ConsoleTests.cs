@@ -204,6 +204,11 @@ namespace FT_Prog.Tests
                 string output;
                 Assert.Equal(0, Bench.Run(out output, "gui"));
                 int[] started = guiProcesses().Except(before).ToArray();
+                for (int wait = 0; started.Length == 0 && wait < 100; wait++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    started = guiProcesses().Except(before).ToArray();
+                }
                 Assert.NotEmpty(started);
                 foreach (int id in started)
                     Process.GetProcessById(id).Kill();
