@@ -56,7 +56,7 @@ namespace FT_Prog
 
         private void treeView_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            // Text entries and the device's own entry show the nearest entry above with a panel.
+            // An entry with no panel of its own (a text entry) shows the nearest one above it.
             TreeNode node = e.Node;
             while (node != null && !(node.Tag is Panels))
                 node = node.Parent;
