@@ -36,6 +36,15 @@ namespace FT_Prog.Tests
                 .Select(w => Convert.ToUInt16(w, 16)).ToArray();
         }
 
+        /// <summary>Decodes a device's words as scan does, for an EEPROM of the given type.</summary>
+        public FTDevice Decode(string name, string type, uint eepromType = 86)
+        {
+            FTDevice d = new FTDevice(type);
+            d.EEPROM_Type = eepromType;
+            new ProgramDevice().ParseDevice(ref d, Words(name));
+            return d;
+        }
+
         /// <summary>Runs the console program's commands as its Main does, with the output captured.</summary>
         public static int Run(out string output, params string[] args)
         {

@@ -21,14 +21,6 @@ namespace FT_Prog.Tests
             return path;
         }
 
-        static FTDevice Decode(Bench bench, string name, string type)
-        {
-            FTDevice d = new FTDevice(type);
-            d.EEPROM_Type = 86;
-            new ProgramDevice().ParseDevice(ref d, bench.Words(name));
-            return d;
-        }
-
         [Fact]
         public void Scan_lists_each_chip_once_and_returns_0()
         {
@@ -65,10 +57,10 @@ namespace FT_Prog.Tests
                 string path = Template(bench, "FT232H", "");
                 string output;
                 Assert.Equal(0, Bench.Run(out output, "scan", "prog", "*", path));
-                Assert.Equal("", Decode(bench, "h", "FT232H").SerialNumber);
+                Assert.Equal("", bench.Decode("h", "FT232H").SerialNumber);
 
                 Assert.Equal(0, Bench.Run(out output, "scan", "prog", "0", path));
-                string serial = Decode(bench, "h", "FT232H").SerialNumber;
+                string serial = bench.Decode("h", "FT232H").SerialNumber;
                 Assert.Matches("^FT[0-9A-Z]{6}$", serial);
             }
         }

@@ -114,9 +114,7 @@ namespace FT_Prog.Tests
                 window.treeView.SelectedNode = window.treeView.Nodes[0];
                 Assert.True(window.ProgramSelected());
 
-                FTDevice d = new FTDevice("FT232H");
-                d.EEPROM_Type = 86;
-                new ProgramDevice().ParseDevice(ref d, bench.Words("a"));
+                FTDevice d = bench.Decode("a", "FT232H");
                 Assert.Equal("6099", d.PID);
                 Assert.Equal("Widget", d.ProductDesc);
                 Assert.Equal("TXDEN", d.FT232H.C2);

@@ -65,9 +65,7 @@ namespace FT_Prog.Tests
                     Assert.Equal(0, Bench.Run(out output, "scan", "prog", "0", path));
                     Assert.Contains("Device 0 programmed successfully!", output);
 
-                    FTDevice d = new FTDevice(type);
-                    d.EEPROM_Type = eepromType;
-                    new ProgramDevice().ParseDevice(ref d, bench.Words("d"));
+                    FTDevice d = bench.Decode("d", type, eepromType);
                     Assert.Equal(t.GenerateXML().OuterXml, d.GenerateXML().OuterXml);
                 }
             }
