@@ -29,11 +29,17 @@ namespace FT_Prog.Tests
                 bench.Add("a", "FT_DEVICE_2232H", 16);
                 bench.Add("b", "FT_DEVICE_232R", 32);
                 bench.Add("c", "FT_DEVICE_232H", 48);
+                // A programmed dual chip whose type word (0x0A) is none of the known sizes: the
+                // size probe must leave its words as they were.
+                ushort[] programmed = Enumerable.Range(0, 128).Select(i => (ushort)(0x0300 + i)).ToArray();
+                programmed[0x0A] = 0x0000;
+                bench.Add("d", "FT_DEVICE_2232", 64, 128, programmed);
                 string output;
                 Assert.Equal(0, Bench.Run(out output, "scan"));
                 string[] lines = output.Split('\n').Where(l => l.StartsWith("Device ")).Select(l => l.TrimEnd('\r')).ToArray();
                 Assert.Equal(new[] { "Device 0: FT_DEVICE_2232H, Test a A, SN16", "Device 1: FT_DEVICE_232R, Test b, SN32",
-                    "Device 2: FT_DEVICE_232H, Test c, SN48" }, lines);
+                    "Device 2: FT_DEVICE_232H, Test c, SN48", "Device 3: FT_DEVICE_2232, Test d A, SN64" }, lines);
+                Assert.Equal(programmed, bench.Words("d"));
             }
         }
 

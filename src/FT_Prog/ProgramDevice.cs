@@ -300,8 +300,8 @@ namespace FT_Prog
         /// Probes the EEPROM size. It first checks the type byte at the given word (0x46, 0x56,
         /// 0x66 or 0x52). If that is missing, it writes 0x00C0 at word 0xC0 and looks for the
         /// wrap-around: smaller parts alias 0xC0 onto word 0 or word 64. On every probe path that
-        /// reaches the test write, the device is erased afterwards. The return value is the size,
-        /// or 0 if the test write fails or no alias is found.
+        /// reaches the test write, the word it overwrote is written back afterwards. The return
+        /// value is the size, or 0 if the test write fails or no alias is found.
         /// </summary>
         public uint sizeofEEPROM(FTDevice ft, uint location)
         {
@@ -360,6 +360,8 @@ namespace FT_Prog
                 }
 
                 location = 0xc0;
+                ushort saved = 0;
+                d2xx.ReadEEPROMLocation(location, ref saved);
                 status = d2xx.WriteEEPROMLocation(location, test);
                 d2xx.ReadEEPROMLocation(0xc0, ref tempRead[0]);
                 d2xx.ReadEEPROMLocation(0x40, ref tempRead[1]);
@@ -379,7 +381,7 @@ namespace FT_Prog
                 // words, which indicates a 64-word part.
                 if (status == FTDI.FT_STATUS.FT_OK && dataAddr64 == 0xc0)
                 {
-                    eraseDevice(ft);
+                    d2xx.WriteEEPROMLocation(0xc0, saved);
                     d2xx.Close();
                     ft.EEPROM_Type = 70;
                     ft.EEPROM_Count = 64;
@@ -391,7 +393,7 @@ namespace FT_Prog
                 // indicates a 128-word part.
                 if (status == FTDI.FT_STATUS.FT_OK && dataAddr64 == 0xc0)
                 {
-                    eraseDevice(ft);
+                    d2xx.WriteEEPROMLocation(0xc0, saved);
                     d2xx.Close();
                     ft.EEPROM_Type = 86;
                     ft.EEPROM_Count = 128;
@@ -401,13 +403,13 @@ namespace FT_Prog
                 status = d2xx.ReadEEPROMLocation(location, ref dataAddr64);
                 if (status == FTDI.FT_STATUS.FT_OK && dataAddr64 == 0xc0)
                 {
-                    eraseDevice(ft);
+                    d2xx.WriteEEPROMLocation(0xc0, saved);
                     d2xx.Close();
                     ft.EEPROM_Type = 102;
                     ft.EEPROM_Count = 128;
                     return 256;
                 }
-                eraseDevice(ft);
+                d2xx.WriteEEPROMLocation(0xc0, saved);
             }
             d2xx.Close();
             return 0;
