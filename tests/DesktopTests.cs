@@ -41,10 +41,16 @@ namespace FT_Prog.Tests
                 bench.Add("a", "FT_DEVICE_2232H", 16);
                 bench.Add("b", "FT_DEVICE_232H", 32);
                 bench.Add("c", "FT_DEVICE_2232", 48, 64);
+                // Chips of types the scan does not know, one of them named by a number only, are
+                // skipped and take no device number.
+                bench.Add("d", "FT_DEVICE_NEW", 64);
+                bench.Add("e", "9", 80);
+                bench.Add("f", "FT_DEVICE_232H", 96);
                 window.ScanAndParse();
-                Assert.Equal(new[] { "Device 0: FT2232H", "Device 1: FT232H", "Device 2: FT2232D/C" },
+                Assert.Equal(new[] { "Device 0: FT2232H", "Device 1: FT232H", "Device 2: FT2232D/C", "Device 3: FT232H" },
                     window.treeView.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Contains("Read EEPROM Device 2", window.rtbOutput.Text);
+                Assert.Contains("Read EEPROM Device 3", window.rtbOutput.Text);
+                Assert.DoesNotContain("Read EEPROM Device 4", window.rtbOutput.Text);
                 // Every element entry, except the FT232H's IO_Pins group, which its model leaves
                 // without a panel of its own.
                 Assert.All(All(window.treeView.Nodes).Where(n => n.Level > 0 && n.Nodes.Count > 0 && !n.FullPath.EndsWith("FT232H\\FT_EEPROM\\Hardware_Specific\\IO_Pins")),

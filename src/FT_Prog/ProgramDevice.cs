@@ -81,8 +81,7 @@ namespace FT_Prog
         /// <summary>
         /// Enumerates the attached chips, opens each one by location, sizes its EEPROM and dumps it
         /// into rtb. Each found device is added to _devList before Read parses it. The return value
-        /// counts the devices handled. An unrecognised type string returns 0 immediately, even if
-        /// earlier devices were already added to the list.
+        /// counts the devices handled. A chip of an unrecognised type is closed and skipped.
         /// </summary>
         public int selectDevice(ref List<FTDevice> _devList, RichTextBox rtb, ToolStripProgressBar sb)
         {
@@ -172,9 +171,9 @@ namespace FT_Prog
                                     Read(ref ft, rtb, sb, true, numDevices);
                                     break;
                                 case "FT_DEVICE_UNKNOWN":
-                                    break;
                                 default:
-                                    return 0;
+                                    d2xx.Close();
+                                    continue;
                             }
                             numDevices++;
                         }
