@@ -2411,8 +2411,8 @@ namespace FT_Prog
                 return true;
             }
             d2xx.Close();
-            // An image with a zero VID or PID returns true without being written.
-            return true;
+            // An image with a zero VID or PID is not written, as on the FT232R.
+            return false;
         }
 
         private bool dataFT2232H_46(FTDevice ft)
