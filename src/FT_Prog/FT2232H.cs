@@ -344,8 +344,8 @@ namespace FT_Prog
             {
                 form.chb_FT2232H_BusSuspend.Checked = parent.FT2232H.DBus7;
                 // NumericUpDown.Value throws ArgumentOutOfRangeException when TPRDrv is outside
-                // the control's Minimum..Maximum. The catch below then skips every control after
-                // this one.
+                // the control's Minimum..Maximum, which a template's schema keeps it within. The
+                // catch below then skips every control after this one.
                 form.nud_FT2232H_TPRDRV.Value = parent.FT2232H.TPRDrv;
                 form.rb_FT2232H_PortA_UART.Checked = parent.FT2232H.A_UART;
                 form.rb_FT2232H_PortA_FIFO245.Checked = parent.FT2232H.A_245FIFO;

@@ -253,8 +253,8 @@ namespace FT_Prog
                     break;
 
                 case "TPRDRV":
-                    // The tuning value is stored as raw text. A non-numeric value gets through
-                    // here and only fails when the form is loaded.
+                    // The tuning value is stored as raw text; the template's schema has already
+                    // held it to a number from 0 to 3.
                     TPRDrv = xmlNode.InnerText;
                     tn.Tag = new Panels(f.p4232H_hardspec, "TPRDRV\r\rThis function allows for fine tuning modification to the rise and fall times of the USB signal lines.  The rise and fall times of the USB signals can be system dependant.  This function allows some minor change of these times without the need to modify any hardware.  Please refer to the device data sheet for further information.");
                     break;

@@ -86,7 +86,11 @@ namespace FT_Prog
         {
             RemoveTrees(true);
             template = new FTDevice(GetDeviceType(path));
-            template.Verify_XML(path);
+            if (!template.Verify_XML(path))
+            {
+                template = null;
+                return;
+            }
             template.Template = true;
             AddTree(template, "Template: " + System.IO.Path.GetFileName(path));
         }

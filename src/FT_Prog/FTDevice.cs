@@ -780,7 +780,7 @@ namespace FT_Prog
                         "This template may have been created with an old version of FT_Prog.", "Template did not match schema.",
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                return true;
+                return false;
             }
         }
 
