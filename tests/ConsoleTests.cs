@@ -184,6 +184,17 @@ namespace FT_Prog.Tests
                     Assert.Contains("FT:>bogus is not a recognized command.", output);
                     Assert.Contains("Device 0: FT_DEVICE_232H", output);
                 }
+                // Input that ends without exit ends the session too.
+                using (Process p = Process.Start(info))
+                {
+                    p.StandardInput.Write("vers\n");
+                    p.StandardInput.Close();
+                    bool exited = p.WaitForExit(30000);
+                    if (!exited)
+                        p.Kill();
+                    Assert.True(exited);
+                    Assert.Equal(0, p.ExitCode);
+                }
             }
         }
 

@@ -227,9 +227,9 @@ namespace FT_Prog_CommandLine
             }
             else
             {
-                // Interactive mode. The loop never returns on its own, and only the "exit" command
-                // ends the process. Return codes are ignored here, so one failed command does not
-                // end the session.
+                // Interactive mode. The loop runs until the "exit" command or the end of the
+                // input. Return codes are ignored here, so one failed command does not end the
+                // session.
                 while (true)
                 {
                     // The cursor is reset for every line because each line is parsed as a new
@@ -237,14 +237,15 @@ namespace FT_Prog_CommandLine
                     argumentsEaten = 0;
                     Console.Write("FT:>");
                     String input = Console.ReadLine();
-                    // ReadLine returns null at end of input. Skipping it without leaving the loop
-                    // means the prompt keeps repeating once the input is closed.
+                    // ReadLine returns null at end of input, which ends the session as exit does.
                     if (input != null)
                     {
                         seperateCommand(input, ref arguments);
                         if (arguments[0] != null)
                             selectCommand(arguments[0], arguments);
                     }
+                    else
+                        return SUCCESS;
                 }
             }
         }
