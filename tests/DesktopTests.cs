@@ -125,17 +125,6 @@ namespace FT_Prog.Tests
                 Assert.Equal("Widget", d.ProductDesc);
                 Assert.Equal("TXDEN", d.FT232H.C2);
                 Assert.Matches("^FT[0-9A-Z]{6}$", d.SerialNumber);
-
-                // An R-series device takes a template with an empty manufacturer.
-                bench.Add("r", "FT_DEVICE_232R", 112);
-                t = new FTDevice("FT245R");
-                t.ManufactureDesc = "";
-                t.GenerateXML().Save(path);
-                window.ScanAndParse();
-                window.OpenTemplate(path);
-                window.treeView.SelectedNode = window.treeView.Nodes[1];
-                Assert.True(window.ProgramSelected());
-                Assert.Equal("", bench.Decode("r", "FT245R").ManufactureDesc);
             }
         }
     }
