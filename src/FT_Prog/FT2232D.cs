@@ -440,21 +440,21 @@ namespace FT_Prog
         {
             try
             {
-                form.rb_FT2232D_PortA_UART.Checked = Convert.ToBoolean(parent.FT2232D.A_UART);
-                form.rb_FT2232D_PortA_FIFO245.Checked = Convert.ToBoolean(parent.FT2232D.A_245FIFO);
-                form.rb_FT2232D_PortA_FIFOCPU.Checked = Convert.ToBoolean(parent.FT2232D.A_CPUFIFO);
-                form.rb_FT2232D_PortA_OPTO.Checked = Convert.ToBoolean(parent.FT2232D.A_OPTO);
-                form.chb_FT2232D_PortA_HighIO.Checked = Convert.ToBoolean(parent.FT2232D.A_HighIO);
-                form.rb_FT2232D_PortA_VCP.Checked = Convert.ToBoolean(parent.FT2232D.A_VCP);
-                form.rb_FT2232D_PortA_D2XX.Checked = Convert.ToBoolean(parent.FT2232D.A_D2XX);
+                form.rb_FT2232D_PortA_UART.Checked = parent.FT2232D.A_UART;
+                form.rb_FT2232D_PortA_FIFO245.Checked = parent.FT2232D.A_245FIFO;
+                form.rb_FT2232D_PortA_FIFOCPU.Checked = parent.FT2232D.A_CPUFIFO;
+                form.rb_FT2232D_PortA_OPTO.Checked = parent.FT2232D.A_OPTO;
+                form.chb_FT2232D_PortA_HighIO.Checked = parent.FT2232D.A_HighIO;
+                form.rb_FT2232D_PortA_VCP.Checked = parent.FT2232D.A_VCP;
+                form.rb_FT2232D_PortA_D2XX.Checked = parent.FT2232D.A_D2XX;
 
-                form.rb_FT2232D_PortB_UART.Checked = Convert.ToBoolean(parent.FT2232D.B_UART);
-                form.rb_FT2232D_PortB_FIFO245.Checked = Convert.ToBoolean(parent.FT2232D.B_245FIFO);
-                form.rb_FT2232D_PortB_FIFOCPU.Checked = Convert.ToBoolean(parent.FT2232D.B_CPUFIFO);
-                form.rb_FT2232D_PortB_OPTO.Checked = Convert.ToBoolean(parent.FT2232D.B_OPTO);
-                form.chb_FT2232D_PortB_HighIO.Checked = Convert.ToBoolean(parent.FT2232D.B_HighIO);
-                form.rb_FT2232D_PortB_VCP.Checked = Convert.ToBoolean(parent.FT2232D.B_VCP);
-                form.rb_FT2232D_PortB_D2XX.Checked = Convert.ToBoolean(parent.FT2232D.B_D2XX);
+                form.rb_FT2232D_PortB_UART.Checked = parent.FT2232D.B_UART;
+                form.rb_FT2232D_PortB_FIFO245.Checked = parent.FT2232D.B_245FIFO;
+                form.rb_FT2232D_PortB_FIFOCPU.Checked = parent.FT2232D.B_CPUFIFO;
+                form.rb_FT2232D_PortB_OPTO.Checked = parent.FT2232D.B_OPTO;
+                form.chb_FT2232D_PortB_HighIO.Checked = parent.FT2232D.B_HighIO;
+                form.rb_FT2232D_PortB_VCP.Checked = parent.FT2232D.B_VCP;
+                form.rb_FT2232D_PortB_D2XX.Checked = parent.FT2232D.B_D2XX;
 
             }
             catch { }

@@ -169,9 +169,9 @@ namespace FT_Prog
         {
             try
             {
-                form.chb_FT245R_HighIO.Checked = Convert.ToBoolean(parent.FT245R.HighIO);
-                form.chb_FT245R_D2XX.Checked = Convert.ToBoolean(parent.FT245R.D2XX);
-                form.chb_FT245R_ExtOsc.Checked = Convert.ToBoolean(parent.FT245R.ExtOsc);
+                form.chb_FT245R_HighIO.Checked = parent.FT245R.HighIO;
+                form.chb_FT245R_D2XX.Checked = parent.FT245R.D2XX;
+                form.chb_FT245R_ExtOsc.Checked = parent.FT245R.ExtOsc;
               
             }
             catch { }

@@ -629,13 +629,13 @@ namespace FT_Prog
             XmlNode vid_pid = doc.CreateElement("VID_PID");
             // VID_PID is written as a signed decimal integer, and the parsers read it back with
             // Convert.ToInt32.
-            vid_pid.InnerText = (string) System.Convert.ToString(this.VID_PID);
+            vid_pid.InnerText = System.Convert.ToString(this.VID_PID);
 
             XmlNode vid = doc.CreateElement("idVendor");
-            vid.InnerText = (string) this.vid;
+            vid.InnerText = this.vid;
 
             XmlNode pid = doc.CreateElement("idProduct");
-            pid.InnerText = (string) this.pid ;
+            pid.InnerText = this.pid;
 
             XmlNode usbversion = doc.CreateElement("bcdUSB");
 
@@ -674,7 +674,7 @@ namespace FT_Prog
             XmlNode iopdown = doc.CreateElement("IOpullDown");
             XmlNode maxpower = doc.CreateElement("MaxPower");
 
-            iopdown.InnerText = this.iopulldown.ToString().ToLower(); ;
+            iopdown.InnerText = this.iopulldown.ToString().ToLower();
             maxpower.InnerText = this.maxpower.ToString();
             usbcfg.AppendChild(iopdown);
             usbcfg.AppendChild(maxpower);
@@ -693,7 +693,7 @@ namespace FT_Prog
             // Inner text for all of the strings.
             manu.InnerText = this.manufacturerdesc;
             desc.InnerText = this.productdesc;
-            serialenable.InnerText = this.serialnumenabled.ToString().ToLower(); ;
+            serialenable.InnerText = this.serialnumenabled.ToString().ToLower();
             serial.InnerText = this.serialnumber;
             prefix.InnerText = this.serialprefix;
 
@@ -814,9 +814,6 @@ namespace FT_Prog
                     // Device strings  
                     case "USB_Device_Descriptor":
 
-                        // Overwritten at once by the Panels assignment that follows, so only the
-                        // Panels object is kept.
-                        tn.Tag = f.pDeviceDescriptors;
                         tn.Tag = new Panels(f.pDeviceDescriptors, "USB Device Descriptors\r" + "\r" +
                             "Allows the user to alter the Vendor ID/Product ID as well as the USB version.");
                         break;

@@ -525,42 +525,42 @@ namespace FT_Prog
                 // throws and falls back to entry 0.
                 ushort temp_value = (ushort)(dataRead[0x0a] << 12);
                 temp_value >>= 12;
-                ft.FT232R.C0 = (String)CBUS_PINS[temp_value];
+                ft.FT232R.C0 = CBUS_PINS[temp_value];
             }
-            catch { ft.FT232R.C0 = (String)CBUS_PINS[0]; }
+            catch { ft.FT232R.C0 = CBUS_PINS[0]; }
 
             try
             {
                 ushort temp_value = (ushort)(dataRead[0x0a] << 8);
                 temp_value >>= 12;
-                ft.FT232R.C1 = (String)CBUS_PINS[temp_value];
+                ft.FT232R.C1 = CBUS_PINS[temp_value];
             }
-            catch { ft.FT232R.C1 = (String)CBUS_PINS[0]; }
+            catch { ft.FT232R.C1 = CBUS_PINS[0]; }
 
             try
             {
                 ushort temp_value = (ushort)(dataRead[0x0a] << 4);
                 temp_value >>= 12;
-                ft.FT232R.C2 = (String)CBUS_PINS[temp_value];
+                ft.FT232R.C2 = CBUS_PINS[temp_value];
             }
-            catch { ft.FT232R.C2 = (String)CBUS_PINS[0]; }
+            catch { ft.FT232R.C2 = CBUS_PINS[0]; }
 
             try
             {
-                ushort temp_value = (ushort)(dataRead[0x0a]);
+                ushort temp_value = dataRead[0x0a];
                 temp_value >>= 12;
-                ft.FT232R.C3 = (String)CBUS_PINS[temp_value];
+                ft.FT232R.C3 = CBUS_PINS[temp_value];
             }
-            catch { ft.FT232R.C3 = (String)CBUS_PINS[0]; }
+            catch { ft.FT232R.C3 = CBUS_PINS[0]; }
 
             try
             {
                 // C4 uses the whole of word 0x0B as its index, so any value above 12 falls back to
                 // entry 0.
-                ushort temp_value = (ushort)(dataRead[0x0b]);
-                ft.FT232R.C4 = (String)CBUS_PINS[temp_value];
+                ushort temp_value = dataRead[0x0b];
+                ft.FT232R.C4 = CBUS_PINS[temp_value];
             }
-            catch { ft.FT232R.C4 = (String)CBUS_PINS[0]; }
+            catch { ft.FT232R.C4 = CBUS_PINS[0]; }
 
 
             // VID_PID is 0 for the default VID and PID pair, 1 when exactly one of them matches,
@@ -798,7 +798,7 @@ namespace FT_Prog
 
             int MaxPower;
             byte _MaxPower = (byte)((dataRead[0x04]) >> 8);
-            MaxPower = (int)(_MaxPower * 2);
+            MaxPower = _MaxPower * 2;
             ft.MaxPower = MaxPower;
 
             byte _usbConfig = (byte)(dataRead[0x04]);
@@ -2008,7 +2008,7 @@ namespace FT_Prog
             String temp = "";
             try
             {
-                int length = (int)(dataRead[addr] & 0x00ff);
+                int length = dataRead[addr] & 0x00ff;
                 length = length / 2 - 1;
                 // The pre-increment moves past the header, so the characters run from addr+1 for
                 // length/2-1 words.
@@ -2077,7 +2077,7 @@ namespace FT_Prog
             if (d2xx.IsOpen)
                 d2xx.Close();
 
-            uint location = Convert.ToUInt32(ft.LocationID);
+            uint location = ft.LocationID;
             FTDI.FT_STATUS status = d2xx.OpenByLocation(location);
             if (status == FTDI.FT_STATUS.FT_OK)
             {
@@ -2174,7 +2174,7 @@ namespace FT_Prog
             if (ft.FT232R.D2XX)
                 _eeData |= LOAD_D2XX_DRIVER;
 
-            String asm = Assembly.GetExecutingAssembly().GetName().Name.ToString();
+            String asm = Assembly.GetExecutingAssembly().GetName().Name;
 
             if (ft.FT232R.ExtOsc == true)
             {
@@ -2196,17 +2196,17 @@ namespace FT_Prog
             else
                 _eeData &= unchecked((ushort)~EXTERNAL_OSCILLATOR);
 
-            dataToWrite[0x00] = (ushort)(_eeData);
+            dataToWrite[0x00] = _eeData;
 
             //word offset 0x01 and 0x02
             ushort _VID = (ushort)int.Parse(ft.VID, System.Globalization.NumberStyles.HexNumber);
-            dataToWrite[0x01] = (ushort)_VID;
+            dataToWrite[0x01] = _VID;
             ushort _PID = (ushort)int.Parse(ft.PID, System.Globalization.NumberStyles.HexNumber);
-            dataToWrite[0x02] = (ushort)_PID;
+            dataToWrite[0x02] = _PID;
 
             //word offset 0x03
             ushort _releaseNumber = 0x0600;
-            dataToWrite[0x03] = (ushort)(_releaseNumber);
+            dataToWrite[0x03] = _releaseNumber;
 
             //word offset 0x04
             SetUSBConfig(ft, ref dataToWrite[0x04]);
@@ -2245,7 +2245,7 @@ namespace FT_Prog
             if (ft.FT232R.RI == true)
                 _dControl = (ushort)(_dControl | (1 << (v)));
 
-            dataToWrite[0x05] = (ushort)(_dControl);
+            dataToWrite[0x05] = _dControl;
 
             try
             {
@@ -2273,13 +2273,13 @@ namespace FT_Prog
                 index3 <<= 12;
                 t += index3;
                 c0 = (ushort)(t);
-                dataToWrite[0x0A] = (ushort)(c0);
+                dataToWrite[0x0A] = c0;
                 //Word offset 0x0B
                 ushort c1 = 0;
                 int index4 = CBUS_PINS.IndexOf(ft.FT232R.C4);
                 if (index4 == -1) index4 = 0;
                 c1 = (ushort)(index4);
-                dataToWrite[0x0B] = (ushort)(c1);
+                dataToWrite[0x0B] = c1;
             }
             catch
             {
@@ -2294,7 +2294,7 @@ namespace FT_Prog
                 SetStringDescriptor(ft.SerialNumber, ref dataToWrite, ref addr, 0x09, true);
             // Words from the end of the strings up to 0x40 are zeroed. The checksum area at 0x3F
             // is then overwritten by writeSingle.
-            ClearUserDataArea(addr, (int)0x40, ref dataToWrite);
+            ClearUserDataArea(addr, 0x40, ref dataToWrite);
             
             byte latency = 0;
             if (dataToWrite[0x01] != 0x0000 && dataToWrite[0x02] != 0x0000)
@@ -2338,7 +2338,7 @@ namespace FT_Prog
             if (ft.FT245R.D2XX)
                 _eeData |= LOAD_D2XX_DRIVER;
 
-            String asm = Assembly.GetExecutingAssembly().GetName().Name.ToString();
+            String asm = Assembly.GetExecutingAssembly().GetName().Name;
 
             if (ft.FT245R.ExtOsc == true)
             {
@@ -2359,17 +2359,17 @@ namespace FT_Prog
             else
                 _eeData &= unchecked((ushort)~EXTERNAL_OSCILLATOR);
 
-            dataToWrite[0x00] = (ushort)(_eeData);
+            dataToWrite[0x00] = _eeData;
 
             //word offset 0x01 and 0x02
             ushort _VID = (ushort)int.Parse(ft.VID, System.Globalization.NumberStyles.HexNumber);
-            dataToWrite[0x01] = (ushort)_VID;
+            dataToWrite[0x01] = _VID;
             ushort _PID = (ushort)int.Parse(ft.PID, System.Globalization.NumberStyles.HexNumber);
-            dataToWrite[0x02] = (ushort)_PID;
+            dataToWrite[0x02] = _PID;
 
             //word offset 0x03
             ushort _releaseNumber = 0x0600;
-            dataToWrite[0x03] = (ushort)(_releaseNumber);
+            dataToWrite[0x03] = _releaseNumber;
 
             //word offset 0x04
             SetUSBConfig(ft, ref dataToWrite[0x04]);
@@ -2380,7 +2380,7 @@ namespace FT_Prog
                 _dControl |= PULL_DOWN_IN_USB_SUSPEND;
             if (ft.SerialNumEnabled == true)
                 _dControl |= ENABLE_SERIAL_NUMBER;
-            dataToWrite[0x05] = (ushort)(_dControl);
+            dataToWrite[0x05] = _dControl;
 
             /* Word Offset 0xC */
             int addr = 0x0c;
@@ -2389,7 +2389,7 @@ namespace FT_Prog
             SetStringDescriptor(ft.ProductDesc, ref dataToWrite, ref addr, 0x08, true);
             if (ft.SerialNumEnabled == true)
                 SetStringDescriptor(ft.SerialNumber, ref dataToWrite, ref addr, 0x09, true);
-            ClearUserDataArea(addr, (int)0x40, ref dataToWrite);
+            ClearUserDataArea(addr, 0x40, ref dataToWrite);
 
             byte latency = 0;
             if (dataToWrite[0x01] != 0x0000 && dataToWrite[0x02] != 0x0000)
@@ -3536,7 +3536,7 @@ namespace FT_Prog
             dataToWrite[0x02] = _PID;
 
             ushort _releaseNumber = 0x0400;
-            dataToWrite[0x03] = (ushort)(_releaseNumber);
+            dataToWrite[0x03] = _releaseNumber;
 
             SetUSBConfig(ft, ref dataToWrite[0x04]);
 
@@ -3546,7 +3546,7 @@ namespace FT_Prog
             if (ft.SerialNumEnabled == true)
                 _dControl |= ENABLE_SERIAL_NUMBER;
             _dControl |= 0x0010; //HighLowIO Enable
-            dataToWrite[0x05] = (ushort)(_dControl);
+            dataToWrite[0x05] = _dControl;
 
             if (ft.USBVersion == "USB 2.0")
                 config = 0x0200;
@@ -3623,7 +3623,7 @@ namespace FT_Prog
             dataToWrite[0x02] = _PID;
 
             ushort _releaseNumber = 0x0200;
-            dataToWrite[0x03] = (ushort)(_releaseNumber);
+            dataToWrite[0x03] = _releaseNumber;
 
             SetUSBConfig(ft, ref dataToWrite[0x04]);
 
@@ -3974,9 +3974,9 @@ namespace FT_Prog
                 // These use offsets from 0x10 to 0x16 minus 6, placing the I2C and CBUS fields at
                 // words 0x0A to 0x10 to match the parser.
                 dataToWrite[0x10 - 6] = ft.FT232EX.I2C_Address; 
-                dataToWrite[0x11 - 6] = (ushort)ft.FT232EX.I2C_DevID_1;
+                dataToWrite[0x11 - 6] = ft.FT232EX.I2C_DevID_1;
                 dataToWrite[0x11 - 6] |= (ushort)(ft.FT232EX.I2C_DevID_2 << 8);
-                dataToWrite[0x12 - 6] = (ushort)ft.FT232EX.I2C_DevID_3;
+                dataToWrite[0x12 - 6] = ft.FT232EX.I2C_DevID_3;
 
                 int c0 = ft.FT232EX.SearchTitleCBUS(ft.FT232EX.C0); if (c0 == -1) c0 = 0;
                 // Each CBUS word holds two 8-bit function indices: the even pin in the low byte
@@ -4061,7 +4061,7 @@ namespace FT_Prog
 
             // MaxPower is converted to 2 mA units. Example: 90 mA becomes 45, stored as 0x2D in
             // the high byte. A value above 65535 throws OverflowException.
-            maxPower = (Int32)Convert.ToUInt16(ft.MaxPower);
+            maxPower = Convert.ToUInt16(ft.MaxPower);
             maxPower /= 2;
             maxPower = maxPower << 8;
             _eeConfig = (ushort)(maxPower | _eeConfig);

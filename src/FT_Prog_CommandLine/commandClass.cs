@@ -278,7 +278,7 @@ namespace FT_Prog_CommandLine
                 // For that reason readCommand's outer loop usually finishes after a single pass.
                 while (argumentsEaten < arguments.Length)
                 {
-                    switch (arguments[argumentsEaten].ToString().ToLower())
+                    switch (arguments[argumentsEaten].ToLower())
                     {
                         case "scan":
                             Console.WriteLine("Scanning for devices...");
@@ -355,7 +355,7 @@ namespace FT_Prog_CommandLine
                             argumentsEaten++;
                             break;
                         default:
-                            Console.Write(arguments[argumentsEaten].ToString().ToLower() + " is not a recognized command.\n");
+                            Console.Write(arguments[argumentsEaten].ToLower() + " is not a recognized command.\n");
                             argumentsEaten++;
                             returnValue = INVALID_CMD;
                             break;
