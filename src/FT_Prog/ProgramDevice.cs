@@ -907,7 +907,7 @@ namespace FT_Prog
                 ft.FT2232H.BH_Schmitt = false;
 
             // TPRDrv is the two-bit field at bits 3-4 of word 0x0B, giving a value from 0 to 3.
-            TPR = (ushort)((dataRead[0x0B] & 0x0018) >> 3);
+            TPR = (ushort)((dataRead[0x0B] & TPRDRV) >> 3);
             switch (TPR)
             {
                 case 0x00: ft.FT2232H.TPRDrv = 0; break;
@@ -1151,7 +1151,7 @@ namespace FT_Prog
             }
 
             /*0x0b*/
-            ushort tpd = (ushort)((dataRead[0x0B] & 0x0018) >> 3);
+            ushort tpd = (ushort)((dataRead[0x0B] & TPRDRV) >> 3);
             switch (tpd)
             {
                 case 0x00: FT4232H_TPR_Drv = "0"; break;
@@ -1860,17 +1860,17 @@ namespace FT_Prog
             if (ft.FT232EX == null)
                 return;
 
-            if ((dataRead[0x00] & 0x001) > 0)
+            if ((dataRead[0x00] & BCD_ENABLE) > 0)
                 ft.FT232EX.BCD_Enable = true;
-            if ((dataRead[0x00] & 0x002) > 0)
+            if ((dataRead[0x00] & FORCE_POWER_ENABLE) > 0)
                 ft.FT232EX.BCD_Power_Enable = true;
-            if ((dataRead[0x00] & 0x004) > 0)
+            if ((dataRead[0x00] & DEACTIVATE_SLEEP) > 0)
                 ft.FT232EX.BCD_Deactivate_Sleep = true;
-            if ((dataRead[0x00] & 0x008) > 0)
+            if ((dataRead[0x00] & RS485_ECHO) > 0)
                 ft.FT232EX.RS485_Echo_Supr = true;
-            if ((dataRead[0x00] & 0x010) > 0)
+            if ((dataRead[0x00] & VBUS_SUSPEND) > 0)
                 ft.FT232EX.USB_VBus_Sus = true;
-            if ((dataRead[0x00] & 0x080) > 0)
+            if ((dataRead[0x00] & LOAD_DRIVER) > 0)
             {
                 ft.FT232EX.VCP = true;
                 ft.FT232EX.D2XX = false;
@@ -1912,7 +1912,7 @@ namespace FT_Prog
             if ((dataRead[0x05] & INVERT_RI) == INVERT_RI)
                 ft.FT232EX.RI = true;
 
-            int a = (dataRead[0x06] & 0x003);
+            int a = (dataRead[0x06] & DBUS_DRIVE);
             switch (a)
             {
                 case 0x00:
@@ -1937,7 +1937,7 @@ namespace FT_Prog
             if (a > 0)
                 ft.FT232EX.DBus_Schmitt = true;
 
-            a = (dataRead[0x06] & 0x030) >> 4;
+            a = (dataRead[0x06] & CBUS_DRIVE) >> 4;
             switch (a)
             {
                 case 0x00:
@@ -3888,17 +3888,17 @@ namespace FT_Prog
                 }
                 
                 if (ft.FT232EX.BCD_Enable == true)
-                    ee_Data |= 0x01;
+                    ee_Data |= BCD_ENABLE;
                 if (ft.FT232EX.BCD_Power_Enable == true)
-                    ee_Data |= 0x02;
+                    ee_Data |= FORCE_POWER_ENABLE;
                 if (ft.FT232EX.BCD_Deactivate_Sleep == true)
-                    ee_Data |= 0x04;
+                    ee_Data |= DEACTIVATE_SLEEP;
                 if (ft.FT232EX.RS485_Echo_Supr == true)
-                    ee_Data |= 0x08;
+                    ee_Data |= RS485_ECHO;
                 if (ft.FT232EX.USB_VBus_Sus == true)
-                    ee_Data |= 0x10;
+                    ee_Data |= VBUS_SUSPEND;
                 if (ft.FT232EX.VCP == true)
-                    ee_Data |= 0x80;
+                    ee_Data |= LOAD_DRIVER;
 
                 dataToWrite[0x00] = ee_Data;
 
@@ -3916,29 +3916,29 @@ namespace FT_Prog
                 SetDeviceControl(ft, ref dataToWrite[0x05]);
 
                 if (ft.FT232EX.FT1248_ClockPolarity == true)
-                    dataToWrite[0x05] |= 0x10;
+                    dataToWrite[0x05] |= FT1248_CLK_POLARITY;
                 if (ft.FT232EX.FT1248_BORD == true)
-                    dataToWrite[0x05] |= 0x20;
+                    dataToWrite[0x05] |= FT1248_BIT_ORDER;
                 if (ft.FT232EX.FT1248_FlowCtrl == true)
-                    dataToWrite[0x05] |= 0x40;
+                    dataToWrite[0x05] |= FT1248_FLOW_CTRL;
                 if (ft.FT232EX.I2C_Disable_Schmitt == true)
-                    dataToWrite[0x05] |= 0x80;
+                    dataToWrite[0x05] |= I2C_DISABLE_SCHMITT;
                 if (ft.FT232EX.TXD == true)
-                    dataToWrite[0x05] |= 0x100;
+                    dataToWrite[0x05] |= INVERT_TXD;
                 if (ft.FT232EX.RXD == true)
-                    dataToWrite[0x05] |= 0x200;
+                    dataToWrite[0x05] |= INVERT_RXD;
                 if (ft.FT232EX.RTS == true)
-                    dataToWrite[0x05] |= 0x400;
+                    dataToWrite[0x05] |= INVERT_RTS;
                 if (ft.FT232EX.CTS == true)
-                    dataToWrite[0x05] |= 0x800;
+                    dataToWrite[0x05] |= INVERT_CTS;
                 if (ft.FT232EX.DTR == true)
-                    dataToWrite[0x05] |= 0x1000;
+                    dataToWrite[0x05] |= INVERT_DTR;
                 if (ft.FT232EX.DSR == true)
-                    dataToWrite[0x05] |= 0x2000;
+                    dataToWrite[0x05] |= INVERT_DSR;
                 if (ft.FT232EX.DCD == true)
-                    dataToWrite[0x05] |= 0x4000;
+                    dataToWrite[0x05] |= INVERT_DCD;
                 if (ft.FT232EX.RI == true)
-                    dataToWrite[0x05] |= 0x8000;
+                    dataToWrite[0x05] |= INVERT_RI;
 
                 ushort drive = 0;
                 short _AL = (short)DRIVE_STRENGTH.IndexOf(ft.FT232EX.DBus_Drive);
@@ -4052,7 +4052,7 @@ namespace FT_Prog
 
             // The bus-powered bit is always set. Self-power is marked by setting 0x40 as well,
             // which matches the parser's both-bits test.
-            _eeConfig |= 0x80; /*Bus powered force set*/
+            _eeConfig |= BUS_POWERED; /*Bus powered force set*/
             if (ft.RemoteWakeUp)
                 _eeConfig |= USB_REMOTE_WAKEUP;
 

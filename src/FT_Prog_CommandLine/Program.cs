@@ -27,7 +27,7 @@ namespace FT_Prog_CommandLine
                 Console.WriteLine(fnfe.ToString());
                 // Waits for a key so the message stays on screen before the process exits.
                 Console.Read();
-                return 11;
+                return commandClass.DLL_MISSING;
 
             }
             catch (System.Exception exe)
@@ -35,7 +35,7 @@ namespace FT_Prog_CommandLine
                 Console.WriteLine(exe.ToString());
             }
 
-            return 9;
+            return commandClass.APP_ERROR;
 
         }
 

@@ -223,7 +223,7 @@ namespace FT_Prog_CommandLine
                         return returnVal;
                     }
                 }
-                return 0;
+                return SUCCESS;
             }
             else
             {
@@ -270,7 +270,7 @@ namespace FT_Prog_CommandLine
         private int selectCommand(string command, string[] arguments)
         {
             // The first positive result ends the line and is returned at once.
-            int returnValue = 0;
+            int returnValue = SUCCESS;
 
             try
             {
@@ -911,7 +911,7 @@ namespace FT_Prog_CommandLine
         /// </summary>
         private int enumerateCommandHandler(string[] arguments)
         {
-            int returnValue = 0;
+            int returnValue = SUCCESS;
             try
             {
                 if (arguments[argumentsEaten + 1].Equals("*"))
@@ -1072,7 +1072,7 @@ namespace FT_Prog_CommandLine
          /// </summary>
          private int launchGUIApp()
         {
-            int returnValue = 0;
+            int returnValue = SUCCESS;
             try
             {
                 // Started by bare file name, so it is resolved against the working directory and
