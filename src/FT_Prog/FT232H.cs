@@ -135,133 +135,133 @@ namespace FT_Prog
         /// </summary>
         void CreateXML(ref XmlDocument xmldoc, XmlNode xmlNode)
         {
-            XmlNode n2 = xmldoc.CreateElement("Hardware_Specific");
-            xmlNode.AppendChild(n2);
-            XmlNode n232H1 = xmldoc.CreateElement("Suspend_ACBus7");
+            XmlNode devSpec = xmldoc.CreateElement("Hardware_Specific");
+            xmlNode.AppendChild(devSpec);
+            XmlNode suspAcbus7 = xmldoc.CreateElement("Suspend_ACBus7");
             // bool.ToString() gives "True"/"False"; lowering it writes "true"/"false".
             // Convert.ToBoolean reads either case back.
-            n232H1.InnerText = this.Suspend_ACBus7.ToString().ToLower();
-            n2.AppendChild(n232H1);
+            suspAcbus7.InnerText = this.Suspend_ACBus7.ToString().ToLower();
+            devSpec.AppendChild(suspAcbus7);
 
             // Port A Settings
-            XmlNode n232H2 = xmldoc.CreateElement("Port_A");
-            XmlNode n232H3;
+            XmlNode portA = xmldoc.CreateElement("Port_A");
+            XmlNode portA_Hardware;
             // Driver is created here but appended after Hardware. Its children are written D2XX
             // first, then VCP.
-            XmlNode n232H9 = xmldoc.CreateElement("Driver");
-            XmlNode n232H9a = xmldoc.CreateElement("VCP");
-            XmlNode n232H9v = xmldoc.CreateElement("D2XX");
-            n232H9a.InnerText = this.VCP.ToString().ToLower();
-            n232H9v.InnerText = this.D2XX.ToString().ToLower();
+            XmlNode portA_Driver = xmldoc.CreateElement("Driver");
+            XmlNode portA_VCP = xmldoc.CreateElement("VCP");
+            XmlNode portA_D2XX = xmldoc.CreateElement("D2XX");
+            portA_VCP.InnerText = this.VCP.ToString().ToLower();
+            portA_D2XX.InnerText = this.D2XX.ToString().ToLower();
 
-            n232H3 = xmldoc.CreateElement("Hardware");
-            XmlNode n232H5 = xmldoc.CreateElement("UART");
-            XmlNode n232H6 = xmldoc.CreateElement("_245FIFO");
-            XmlNode n232H7 = xmldoc.CreateElement("CPUFIFO");
-            XmlNode n232H8 = xmldoc.CreateElement("OPTO");
-            XmlNode n232H8a = xmldoc.CreateElement("FT1248");
-            n232H5.InnerText = this.UART.ToString().ToLower();
-            n232H6.InnerText = this.FIFO245.ToString().ToLower();
-            n232H7.InnerText = this.FIFOCPU.ToString().ToLower();
-            n232H8.InnerText = this.OPTO.ToString().ToLower();
-            n232H8a.InnerText = this.FT1248.ToString().ToLower();
+            portA_Hardware = xmldoc.CreateElement("Hardware");
+            XmlNode portA_UART = xmldoc.CreateElement("UART");
+            XmlNode portA_245FIFO = xmldoc.CreateElement("_245FIFO");
+            XmlNode portA_CPUFIFO = xmldoc.CreateElement("CPUFIFO");
+            XmlNode portA_OPTO = xmldoc.CreateElement("OPTO");
+            XmlNode portA_FT1248 = xmldoc.CreateElement("FT1248");
+            portA_UART.InnerText = this.UART.ToString().ToLower();
+            portA_245FIFO.InnerText = this.FIFO245.ToString().ToLower();
+            portA_CPUFIFO.InnerText = this.FIFOCPU.ToString().ToLower();
+            portA_OPTO.InnerText = this.OPTO.ToString().ToLower();
+            portA_FT1248.InnerText = this.FT1248.ToString().ToLower();
 
-            n2.AppendChild(n232H2);
-            n232H2.AppendChild(n232H3);
-            n232H2.AppendChild(n232H9);
+            devSpec.AppendChild(portA);
+            portA.AppendChild(portA_Hardware);
+            portA.AppendChild(portA_Driver);
 
-            n232H3.AppendChild(n232H5);
-            n232H3.AppendChild(n232H6);
-            n232H3.AppendChild(n232H7);
-            n232H3.AppendChild(n232H8);
-            n232H3.AppendChild(n232H8a);
+            portA_Hardware.AppendChild(portA_UART);
+            portA_Hardware.AppendChild(portA_245FIFO);
+            portA_Hardware.AppendChild(portA_CPUFIFO);
+            portA_Hardware.AppendChild(portA_OPTO);
+            portA_Hardware.AppendChild(portA_FT1248);
 
-            n232H9.AppendChild(n232H9v);
-            n232H9.AppendChild(n232H9a);
+            portA_Driver.AppendChild(portA_D2XX);
+            portA_Driver.AppendChild(portA_VCP);
 
             //FT1248 settings
-            XmlNode n232H10 = xmldoc.CreateElement("FT1248_Settings");
-            XmlNode n232H11 = xmldoc.CreateElement("Clock_Polarity");
-            XmlNode n232H12 = xmldoc.CreateElement("Bit_Order");
-            XmlNode n232H13 = xmldoc.CreateElement("Flow_Control");
-            n232H11.InnerText = this.FT1248_ClockPolarity.ToString().ToLower();
-            n232H12.InnerText = this.FT1248_BORD.ToString().ToLower();
-            n232H13.InnerText = this.FT1248_FlowCtrl.ToString().ToLower();
+            XmlNode ft1248Settings = xmldoc.CreateElement("FT1248_Settings");
+            XmlNode clockPolarity = xmldoc.CreateElement("Clock_Polarity");
+            XmlNode bitOrder = xmldoc.CreateElement("Bit_Order");
+            XmlNode flowControl = xmldoc.CreateElement("Flow_Control");
+            clockPolarity.InnerText = this.FT1248_ClockPolarity.ToString().ToLower();
+            bitOrder.InnerText = this.FT1248_BORD.ToString().ToLower();
+            flowControl.InnerText = this.FT1248_FlowCtrl.ToString().ToLower();
 
-            n2.AppendChild(n232H10);
-            n232H10.AppendChild(n232H11);
-            n232H10.AppendChild(n232H12);
-            n232H10.AppendChild(n232H13);
+            devSpec.AppendChild(ft1248Settings);
+            ft1248Settings.AppendChild(clockPolarity);
+            ft1248Settings.AppendChild(bitOrder);
+            ft1248Settings.AppendChild(flowControl);
 
             //IO CONTROLS
-            XmlNode n232H14 = xmldoc.CreateElement("IO_Controls");
-            XmlNode n232H15 = xmldoc.CreateElement("C0");
-            XmlNode n232H16 = xmldoc.CreateElement("C1");
-            XmlNode n232H17 = xmldoc.CreateElement("C2");
-            XmlNode n232H18 = xmldoc.CreateElement("C3");
-            XmlNode n232H19 = xmldoc.CreateElement("C4");
-            XmlNode n232H20 = xmldoc.CreateElement("C5");
-            XmlNode n232H21 = xmldoc.CreateElement("C6");
-            XmlNode n232H22 = xmldoc.CreateElement("C7");
-            XmlNode n232H23 = xmldoc.CreateElement("C8");
-            XmlNode n232H24 = xmldoc.CreateElement("C9");
+            XmlNode ioControls = xmldoc.CreateElement("IO_Controls");
+            XmlNode ioC0 = xmldoc.CreateElement("C0");
+            XmlNode ioC1 = xmldoc.CreateElement("C1");
+            XmlNode ioC2 = xmldoc.CreateElement("C2");
+            XmlNode ioC3 = xmldoc.CreateElement("C3");
+            XmlNode ioC4 = xmldoc.CreateElement("C4");
+            XmlNode ioC5 = xmldoc.CreateElement("C5");
+            XmlNode ioC6 = xmldoc.CreateElement("C6");
+            XmlNode ioC7 = xmldoc.CreateElement("C7");
+            XmlNode ioC8 = xmldoc.CreateElement("C8");
+            XmlNode ioC9 = xmldoc.CreateElement("C9");
 
-            n232H15.InnerText = C0;
-            n232H16.InnerText = C1;
-            n232H17.InnerText = C2;
-            n232H18.InnerText = C3;
-            n232H19.InnerText = C4;
-            n232H20.InnerText = C5;
-            n232H21.InnerText = C6;
-            n232H22.InnerText = C7;
-            n232H23.InnerText = C8;
-            n232H24.InnerText = C9;
+            ioC0.InnerText = C0;
+            ioC1.InnerText = C1;
+            ioC2.InnerText = C2;
+            ioC3.InnerText = C3;
+            ioC4.InnerText = C4;
+            ioC5.InnerText = C5;
+            ioC6.InnerText = C6;
+            ioC7.InnerText = C7;
+            ioC8.InnerText = C8;
+            ioC9.InnerText = C9;
 
-            n2.AppendChild(n232H14);
+            devSpec.AppendChild(ioControls);
 
-            n232H14.AppendChild(n232H15);
-            n232H14.AppendChild(n232H16);
-            n232H14.AppendChild(n232H17);
-            n232H14.AppendChild(n232H18);
-            n232H14.AppendChild(n232H19);
-            n232H14.AppendChild(n232H20);
-            n232H14.AppendChild(n232H21);
-            n232H14.AppendChild(n232H22);
-            n232H14.AppendChild(n232H23);
-            n232H14.AppendChild(n232H24);
+            ioControls.AppendChild(ioC0);
+            ioControls.AppendChild(ioC1);
+            ioControls.AppendChild(ioC2);
+            ioControls.AppendChild(ioC3);
+            ioControls.AppendChild(ioC4);
+            ioControls.AppendChild(ioC5);
+            ioControls.AppendChild(ioC6);
+            ioControls.AppendChild(ioC7);
+            ioControls.AppendChild(ioC8);
+            ioControls.AppendChild(ioC9);
 
             //IO pins
-            XmlNode n232H26 = xmldoc.CreateElement("IO_Pins");
+            XmlNode ioPins = xmldoc.CreateElement("IO_Pins");
             // Port A pin settings go under GroupAD and Port C pin settings under GroupAC. Both use
             // the same child names (SlowSlew, Schmitt, Drive), so readers can tell them apart only
             // by the parent element's name.
-            XmlNode n232H26ad = xmldoc.CreateElement("GroupAD");
-            XmlNode n232H26ac = xmldoc.CreateElement("GroupAC");
-            XmlNode n232H27a = xmldoc.CreateElement("SlowSlew");
-            XmlNode n232H28a = xmldoc.CreateElement("Schmitt");
-            XmlNode n232H29a = xmldoc.CreateElement("Drive");
-            XmlNode n232H27b = xmldoc.CreateElement("SlowSlew");
-            XmlNode n232H28b = xmldoc.CreateElement("Schmitt");
-            XmlNode n232H29b = xmldoc.CreateElement("Drive");
-            n232H27a.InnerText = PortA_Slew.ToString().ToLower();
-            n232H28a.InnerText = PortA_Schmitt.ToString().ToLower();
+            XmlNode groupAD = xmldoc.CreateElement("GroupAD");
+            XmlNode groupAC = xmldoc.CreateElement("GroupAC");
+            XmlNode AD_Slew = xmldoc.CreateElement("SlowSlew");
+            XmlNode AD_Schmitt = xmldoc.CreateElement("Schmitt");
+            XmlNode AD_Drive = xmldoc.CreateElement("Drive");
+            XmlNode AC_Slew = xmldoc.CreateElement("SlowSlew");
+            XmlNode AC_Schmitt = xmldoc.CreateElement("Schmitt");
+            XmlNode AC_Drive = xmldoc.CreateElement("Drive");
+            AD_Slew.InnerText = PortA_Slew.ToString().ToLower();
+            AD_Schmitt.InnerText = PortA_Schmitt.ToString().ToLower();
             // Drive text is written exactly as stored, for example "4mA". It is not checked
             // against a list.
-            n232H29a.InnerText = PortA_Drive;
-            n232H27b.InnerText = PortC_Slew.ToString().ToLower();
-            n232H28b.InnerText = PortC_Schmitt.ToString().ToLower();
-            n232H29b.InnerText = PortC_Drive;
+            AD_Drive.InnerText = PortA_Drive;
+            AC_Slew.InnerText = PortC_Slew.ToString().ToLower();
+            AC_Schmitt.InnerText = PortC_Schmitt.ToString().ToLower();
+            AC_Drive.InnerText = PortC_Drive;
 
-            n2.AppendChild(n232H26);
+            devSpec.AppendChild(ioPins);
 
-            n232H26.AppendChild(n232H26ad);
-            n232H26.AppendChild(n232H26ac);
-            n232H26ad.AppendChild(n232H27a);
-            n232H26ad.AppendChild(n232H28a);
-            n232H26ad.AppendChild(n232H29a);
-            n232H26ac.AppendChild(n232H27b);
-            n232H26ac.AppendChild(n232H28b);
-            n232H26ac.AppendChild(n232H29b);
+            ioPins.AppendChild(groupAD);
+            ioPins.AppendChild(groupAC);
+            groupAD.AppendChild(AD_Slew);
+            groupAD.AppendChild(AD_Schmitt);
+            groupAD.AppendChild(AD_Drive);
+            groupAC.AppendChild(AC_Slew);
+            groupAC.AppendChild(AC_Schmitt);
+            groupAC.AppendChild(AC_Drive);
         }
         /// <summary>
         /// Handles one XML node: stores its value in this object and attaches the matching help

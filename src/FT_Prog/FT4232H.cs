@@ -110,26 +110,26 @@ namespace FT_Prog
         /// </summary>
         private void CreateXML(ref System.Xml.XmlDocument xmldoc, System.Xml.XmlNode xmlNode)
         {
-            System.Xml.XmlNode hardware_spec_5 = xmldoc.CreateElement("Hardware_Specific");
+            System.Xml.XmlNode hardware_spec = xmldoc.CreateElement("Hardware_Specific");
 
             System.Xml.XmlNode n_tprdrv = xmldoc.CreateElement("TPRDRV");
             // Values are read through parent.FT4232H, not through this instance. Whatever object
             // the parent holds at that moment is the one that gets written.
             n_tprdrv.InnerText = parent.FT4232H.TPRDrv;
-            hardware_spec_5.AppendChild(n_tprdrv);
+            hardware_spec.AppendChild(n_tprdrv);
 
-            // hardware_spec_5 is attached before its children are created. Nodes appended to it
+            // hardware_spec is attached before its children are created. Nodes appended to it
             // later still end up in the document, because it is the same node object.
-            xmlNode.AppendChild(hardware_spec_5);
+            xmlNode.AppendChild(hardware_spec);
 
             System.Xml.XmlNode port_a = xmldoc.CreateElement("Port_A");
             System.Xml.XmlNode port_b = xmldoc.CreateElement("Port_B");
             System.Xml.XmlNode port_c = xmldoc.CreateElement("Port_C");
             System.Xml.XmlNode port_d = xmldoc.CreateElement("Port_D");
-            hardware_spec_5.AppendChild(port_a);
-            hardware_spec_5.AppendChild(port_b);
-            hardware_spec_5.AppendChild(port_c);
-            hardware_spec_5.AppendChild(port_d);
+            hardware_spec.AppendChild(port_a);
+            hardware_spec.AppendChild(port_b);
+            hardware_spec.AppendChild(port_c);
+            hardware_spec.AppendChild(port_d);
 
             System.Xml.XmlNode a_vcp = xmldoc.CreateElement("Virtual_Com_Port");
             // bool.ToString() gives "True" or "False", and this writes the lower-case form.
@@ -172,16 +172,16 @@ namespace FT_Prog
 
             // Each pin group holds SlowSlew, Schmitt and Drive, in the same order as the port
             // children.
-            System.Xml.XmlNode ionode1_2 = xmldoc.CreateElement("IO_Pins");
+            System.Xml.XmlNode io_pins = xmldoc.CreateElement("IO_Pins");
             System.Xml.XmlNode iogroupa = xmldoc.CreateElement("Group_A");
             System.Xml.XmlNode iogroupb = xmldoc.CreateElement("Group_B");
             System.Xml.XmlNode iogroupc = xmldoc.CreateElement("Group_C");
             System.Xml.XmlNode iogroupd = xmldoc.CreateElement("Group_D");
-            hardware_spec_5.AppendChild(ionode1_2);
-            ionode1_2.AppendChild(iogroupa);
-            ionode1_2.AppendChild(iogroupb);
-            ionode1_2.AppendChild(iogroupc);
-            ionode1_2.AppendChild(iogroupd);
+            hardware_spec.AppendChild(io_pins);
+            io_pins.AppendChild(iogroupa);
+            io_pins.AppendChild(iogroupb);
+            io_pins.AppendChild(iogroupc);
+            io_pins.AppendChild(iogroupd);
 
             System.Xml.XmlNode iogroupa_slew = xmldoc.CreateElement("SlowSlew");
             System.Xml.XmlNode iogroupa_sch = xmldoc.CreateElement("Schmitt");

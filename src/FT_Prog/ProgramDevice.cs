@@ -1785,38 +1785,38 @@ namespace FT_Prog
             if (b > 0)
                 ft.FT232H.PortC_Schmitt = true;
 
-            byte c = (byte)(dataRead[0x0C] & 0x0f);
-            ft.FT232H.C0 = ft.FT232H.SearchIndexCBUS(c);
+            byte c0 = (byte)(dataRead[0x0C] & 0x0f);
+            ft.FT232H.C0 = ft.FT232H.SearchIndexCBUS(c0);
 
-            ushort d = (ushort)((dataRead[0x0C] >> 4) & 0x0f);
-            ft.FT232H.C1 = ft.FT232H.SearchIndexCBUS(d);
+            ushort c1 = (ushort)((dataRead[0x0C] >> 4) & 0x0f);
+            ft.FT232H.C1 = ft.FT232H.SearchIndexCBUS(c1);
 
-            ushort e = (ushort)((dataRead[0x0C] >> 8) & 0x0f);
-            ft.FT232H.C2 = ft.FT232H.SearchIndexCBUS(e);
+            ushort c2 = (ushort)((dataRead[0x0C] >> 8) & 0x0f);
+            ft.FT232H.C2 = ft.FT232H.SearchIndexCBUS(c2);
 
-            ushort f = (ushort)((dataRead[0x0C] >> 12) & 0x0f);
-            ft.FT232H.C3 = ft.FT232H.SearchIndexCBUS(f);
+            ushort c3 = (ushort)((dataRead[0x0C] >> 12) & 0x0f);
+            ft.FT232H.C3 = ft.FT232H.SearchIndexCBUS(c3);
 
-            ushort g = (ushort)(dataRead[0x0D] & 0x0f);
-            ft.FT232H.C4 = ft.FT232H.SearchIndexCBUS(g);
+            ushort c4 = (ushort)(dataRead[0x0D] & 0x0f);
+            ft.FT232H.C4 = ft.FT232H.SearchIndexCBUS(c4);
 
-            ushort h = (ushort)((dataRead[0x0D] >> 4) & 0x0f);
-            ft.FT232H.C5 = ft.FT232H.SearchIndexCBUS(h);
+            ushort c5 = (ushort)((dataRead[0x0D] >> 4) & 0x0f);
+            ft.FT232H.C5 = ft.FT232H.SearchIndexCBUS(c5);
 
-            ushort i = (ushort)((dataRead[0x0D] >> 8) & 0x0f);
+            ushort c6 = (ushort)((dataRead[0x0D] >> 8) & 0x0f);
             // C6 is assigned only when its nibble indexes within CBUS_232H. Otherwise the existing
             // value is kept.
-            if (i < ft.FT232H.CBUS_232H.Count)
-                ft.FT232H.C6 = ft.FT232H.SearchIndexCBUS(i);
+            if (c6 < ft.FT232H.CBUS_232H.Count)
+                ft.FT232H.C6 = ft.FT232H.SearchIndexCBUS(c6);
 
-            ushort j = (ushort)((dataRead[0x0D] >> 12) & 0x0f);
-            ft.FT232H.C7 = ft.FT232H.SearchIndexCBUS(j);
+            ushort c7 = (ushort)((dataRead[0x0D] >> 12) & 0x0f);
+            ft.FT232H.C7 = ft.FT232H.SearchIndexCBUS(c7);
 
-            ushort k = (ushort)(dataRead[0x0E] & 0x0f);
-            ft.FT232H.C8 = ft.FT232H.SearchIndexCBUS(k);
+            ushort c8 = (ushort)(dataRead[0x0E] & 0x0f);
+            ft.FT232H.C8 = ft.FT232H.SearchIndexCBUS(c8);
 
-            ushort l = (ushort)((dataRead[0x0E] >> 4) & 0x0f);
-            ft.FT232H.C9 = ft.FT232H.SearchIndexCBUS(l);
+            ushort c9 = (ushort)((dataRead[0x0E] >> 4) & 0x0f);
+            ft.FT232H.C9 = ft.FT232H.SearchIndexCBUS(c9);
 
             int addr = 0x00;
             // String data starts at word 0x50, or at word 0x10 for 64-word parts, and the address
@@ -2890,8 +2890,8 @@ namespace FT_Prog
             ushort drive = 0;
             // An unknown drive string is not mapped to 0 here. IndexOf returns -1, which casts to
             // 0xFFFF and sets every bit of the drive word.
-            ushort _AL = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.A_Drive);
-            drive |= _AL;
+            ushort _ADrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.A_Drive);
+            drive |= _ADrive;
 
             if (ft.FT4232H.A_Slew == true)
                 drive |= 0x04;
@@ -2899,9 +2899,9 @@ namespace FT_Prog
             if (ft.FT4232H.A_Schmitt == true)
                 drive |= 0x08;
 
-            ushort _AH = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.B_Drive);
-            _AH <<= 4;
-            drive |= _AH;
+            ushort _BDrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.B_Drive);
+            _BDrive <<= 4;
+            drive |= _BDrive;
 
             if (ft.FT4232H.B_Slew == true)
                 drive |= 0x40;
@@ -2909,9 +2909,9 @@ namespace FT_Prog
             if (ft.FT4232H.B_Schmitt == true)
                 drive |= 0x80;
 
-            ushort _BL = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.C_Drive);
-            _BL <<= 8;
-            drive |= _BL;
+            ushort _CDrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.C_Drive);
+            _CDrive <<= 8;
+            drive |= _CDrive;
 
             if (ft.FT4232H.C_Slew == true)
                 drive |= 0x400;
@@ -2919,9 +2919,9 @@ namespace FT_Prog
             if (ft.FT4232H.C_Schmitt == true)
                 drive |= 0x800;
 
-            ushort _BH = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.D_Drive);
-            _BH <<= 12;
-            drive |= _BH;
+            ushort _DDrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.D_Drive);
+            _DDrive <<= 12;
+            drive |= _DDrive;
 
             if (ft.FT4232H.D_Slew == true)
                 drive |= 0x4000;
@@ -3085,8 +3085,8 @@ namespace FT_Prog
 
             /*[0x06]*/
             ushort drive = 0;
-            ushort _AL = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.A_Drive);
-            drive |= _AL;
+            ushort _ADrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.A_Drive);
+            drive |= _ADrive;
 
             if (ft.FT4232H.A_Slew == true)
                 drive |= 0x04;
@@ -3094,9 +3094,9 @@ namespace FT_Prog
             if (ft.FT4232H.A_Schmitt == true)
                 drive |= 0x08;
 
-            ushort _AH = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.B_Drive);
-            _AH <<= 4;
-            drive |= _AH;
+            ushort _BDrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.B_Drive);
+            _BDrive <<= 4;
+            drive |= _BDrive;
 
             if (ft.FT4232H.B_Slew == true)
                 drive |= 0x40;
@@ -3104,9 +3104,9 @@ namespace FT_Prog
             if (ft.FT4232H.B_Schmitt == true)
                 drive |= 0x80;
 
-            ushort _BL = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.C_Drive);
-            _BL <<= 8;
-            drive |= _BL;
+            ushort _CDrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.C_Drive);
+            _CDrive <<= 8;
+            drive |= _CDrive;
 
             if (ft.FT4232H.C_Slew == true)
                 drive |= 0x400;
@@ -3114,9 +3114,9 @@ namespace FT_Prog
             if (ft.FT4232H.C_Schmitt == true)
                 drive |= 0x800;
 
-            ushort _BH = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.D_Drive);
-            _BH <<= 12;
-            drive |= _BH;
+            ushort _DDrive = (ushort)DRIVE_STRENGTH.IndexOf(ft.FT4232H.D_Drive);
+            _DDrive <<= 12;
+            drive |= _DDrive;
 
             if (ft.FT4232H.D_Slew == true)
                 drive |= 0x4000;
@@ -3754,11 +3754,11 @@ namespace FT_Prog
                 }
 
                 ushort drive = 0;
-                short _AL = (short)DRIVE_STRENGTH.IndexOf(ft.FT232H.PortA_Drive);
+                short _ADrive = (short)DRIVE_STRENGTH.IndexOf(ft.FT232H.PortA_Drive);
                 {
-                    if (_AL == -1) _AL = 0;
+                    if (_ADrive == -1) _ADrive = 0;
                 }
-                drive |= (ushort)_AL;
+                drive |= (ushort)_ADrive;
 
                 if (ft.FT232H.PortA_Slew == true)
                     drive |= 0x04;
@@ -3766,12 +3766,12 @@ namespace FT_Prog
                 if (ft.FT232H.PortA_Schmitt == true)
                     drive |= 0x08;
 
-                short _BL = (short)DRIVE_STRENGTH.IndexOf(ft.FT232H.PortC_Drive);
+                short _CDrive = (short)DRIVE_STRENGTH.IndexOf(ft.FT232H.PortC_Drive);
                 {
-                    if (_BL == -1) _BL = 0;
+                    if (_CDrive == -1) _CDrive = 0;
                 }
-                _BL <<= 8;
-                drive |= (ushort)_BL;
+                _CDrive <<= 8;
+                drive |= (ushort)_CDrive;
 
                 if (ft.FT232H.PortC_Slew == true)
                     drive |= 0x0400;
@@ -3941,9 +3941,9 @@ namespace FT_Prog
                     dataToWrite[0x05] |= INVERT_RI;
 
                 ushort drive = 0;
-                short _AL = (short)DRIVE_STRENGTH.IndexOf(ft.FT232EX.DBus_Drive);
-                if (_AL == -1) _AL = 0;
-                drive |= (ushort)_AL;
+                short _DBusDrive = (short)DRIVE_STRENGTH.IndexOf(ft.FT232EX.DBus_Drive);
+                if (_DBusDrive == -1) _DBusDrive = 0;
+                drive |= (ushort)_DBusDrive;
 
                 if (ft.FT232EX.DBus_Slew == true)
                     drive |= 0x04;
@@ -3951,10 +3951,10 @@ namespace FT_Prog
                 if (ft.FT232EX.DBus_Schmitt == true)
                     drive |= 0x08;
 
-                short _BL = (short)DRIVE_STRENGTH.IndexOf(ft.FT232EX.CBus_Drive);
-                if (_BL == -1) _BL = 0;
-                _BL <<= 4;
-                drive |= (ushort)_BL;
+                short _CBusDrive = (short)DRIVE_STRENGTH.IndexOf(ft.FT232EX.CBus_Drive);
+                if (_CBusDrive == -1) _CBusDrive = 0;
+                _CBusDrive <<= 4;
+                drive |= (ushort)_CBusDrive;
 
                 if (ft.FT232EX.CBus_Slew == true)
                     drive |= 0x40;

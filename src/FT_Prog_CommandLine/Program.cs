@@ -17,9 +17,9 @@ namespace FT_Prog_CommandLine
             
             try
             {
-                commandClass vm_Console = new commandClass();
+                commandClass commandLine = new commandClass();
                 
-                return vm_Console.readCommand(args);
+                return commandLine.readCommand(args);
             }
             catch (System.IO.FileNotFoundException fnfe)
             {
@@ -30,9 +30,9 @@ namespace FT_Prog_CommandLine
                 return commandClass.DLL_MISSING;
 
             }
-            catch (System.Exception exe)
+            catch (System.Exception ex)
             {
-                Console.WriteLine(exe.ToString());
+                Console.WriteLine(ex.ToString());
             }
 
             return commandClass.APP_ERROR;

@@ -834,7 +834,7 @@ namespace FT_Prog_CommandLine
         /// <summary>
         /// Part of eraseCommandHandler() which erases the listed devices
         /// </summary>
-        private int eraseArgumentsLoop(string[] arguments, bool ENUMERATE)
+        private int eraseArgumentsLoop(string[] arguments, bool enumerate)
         {
             string args = arguments[argumentsEaten];
 
@@ -861,7 +861,7 @@ namespace FT_Prog_CommandLine
                     if (pDev.eraseDevice(devices[(int)index]))
                     {
                         Console.WriteLine("Device " + index + " erased successfully.");
-                        if (ENUMERATE)
+                        if (enumerate)
                         {
                             Console.WriteLine("Re-enumerating Device " + index + ".");
                             pDev.cycleDevice(devices[(int)index]);
@@ -882,14 +882,14 @@ namespace FT_Prog_CommandLine
         /// <summary>
         /// Part of eraseCommandHandler() which handles all devices connected to PC
         /// </summary>
-        private int eraseAllLoop(bool ENUMERATE)
+        private int eraseAllLoop(bool enumerate)
         {
             for (int i = 0; i < devices.Count; i++)
             {
                 if (pDev.eraseDevice(devices[i]))
                 {
                     Console.WriteLine("Device " + i + " erased successfully.");
-                    if (ENUMERATE)
+                    if (enumerate)
                     {
                         Console.WriteLine("Re-enumerating Device " + i + ".");
                         pDev.cycleDevice(devices[i]);
